@@ -9,7 +9,9 @@ namespace PokerNoteApp
         static void Main()
         {
             // The DPI mode must be set before any window is created.
+#if NET5_0_OR_GREATER
             Application.SetHighDpiMode(HighDpiMode.PerMonitorV2);
+#endif
             AppDomain.CurrentDomain.SetData("BaseDirectory", AppDomain.CurrentDomain.BaseDirectory);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

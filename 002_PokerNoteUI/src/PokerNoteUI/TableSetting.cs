@@ -261,7 +261,7 @@ namespace PokerNoteUI
             // TestROI passes pokerSiteID to the scanner, so the scan uses the site from the last
             // load, or 0 before any load.
             tableSetting = ScanTableSettingTools.ListByID(pokerSiteID, gameTypeID);
-            LoadROIFromText(tableSetting.Text);
+            LoadROIFromText(tableSetting?.Text);
         }
     }
 }

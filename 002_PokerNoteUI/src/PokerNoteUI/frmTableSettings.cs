@@ -114,15 +114,15 @@ namespace PokerNoteUI
 
             DataGridViewComboBoxColumn combopokersite = (DataGridViewComboBoxColumn)dataGridView1.Columns["siteID"];
             // DisplayMember and ValueMember are set before DataSource so the list binds with them
-            // at once. Each cell shows the site Name and stores its PokerSiteID in the SiteID
+            // at once. Each cell shows the site Name and stores its ID in the SiteID
             // column, and a stored value missing from the list raises DataError.
             combopokersite.DisplayMember = "Name";
-            combopokersite.ValueMember = "PokerSiteID";
+            combopokersite.ValueMember = "ID";
             combopokersite.DataSource = BusinessTools.PokerSiteTools.List();
 
             DataGridViewComboBoxColumn combogametype = (DataGridViewComboBoxColumn)dataGridView1.Columns["gametypeID"];
             combogametype.DisplayMember = "Name";
-            combogametype.ValueMember = "PokerSiteID";
+            combogametype.ValueMember = "ID";
             combogametype.DataSource = BusinessTools.GameTypeTools.List();
 
             // We fetch the complete table

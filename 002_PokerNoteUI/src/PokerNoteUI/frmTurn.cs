@@ -106,7 +106,7 @@ namespace PokerNoteUI
             // This needs a combo column named "gametypeID", as above.
             DataGridViewComboBoxColumn comboGameType = (DataGridViewComboBoxColumn)dataGridView1.Columns["gametypeID"];
             comboGameType.DisplayMember = "Name";
-            comboGameType.ValueMember = "DESCRIPTION";
+            comboGameType.ValueMember = "ID";
             comboGameType.DataSource = BusinessTools.GameTypeTools.List();
 
             comboGameType.FlatStyle = FlatStyle.Flat;

@@ -1,0 +1,8 @@
+namespace BusinessEntity;
+
+/// <summary>
+/// A flop action row.
+/// </summary>
+public class PlayerFlopAction : PlayerAction
+{
+}

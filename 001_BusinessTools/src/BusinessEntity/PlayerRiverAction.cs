@@ -1,0 +1,8 @@
+namespace BusinessEntity;
+
+/// <summary>
+/// A river action row.
+/// </summary>
+public class PlayerRiverAction : PlayerAction
+{
+}

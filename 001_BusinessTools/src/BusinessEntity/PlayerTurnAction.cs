@@ -1,0 +1,8 @@
+namespace BusinessEntity;
+
+/// <summary>
+/// A turn action row.
+/// </summary>
+public class PlayerTurnAction : PlayerAction
+{
+}

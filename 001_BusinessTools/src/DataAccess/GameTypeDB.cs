@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using BusinessEntity;
+using Microsoft.Data.SqlClient;
+
+namespace DataAccess;
+
+public static class GameTypeDB
+{
+    public static List<GameType> List() => DB.List("SELECT ID, Name FROM POR_GameType ORDER BY ID", r => new GameType { ID = DB.Int(r, "ID"), Name = DB.Text(r, "Name") });
+
+    public static SqlDataAdapter GetGameTypeDataTable() => DB.Adapter("SELECT ID, Name FROM POR_GameType");
+}
