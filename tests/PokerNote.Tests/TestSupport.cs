@@ -17,7 +17,7 @@ namespace PokerNote.Tests
     /// A fresh database made from the shipped script in a new temporary folder, and the program's
     /// folders, for every test class that derives from it.
     /// </summary>
-    public abstract class TestSupport
+    public abstract class TestSupport : IDisposable
     {
         public const string ConnectionString = @"Server=.\SQLEXPRESS;Database=POKER0529;Trusted_Connection=True;";
 
@@ -29,6 +29,12 @@ namespace PokerNote.Tests
             Environment.SetEnvironmentVariable("SQLCLIENT_DATA_DIR", folder);
             Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PokerNote.sql")));
             PokerNoteUI.AppPaths.Initialize();
+        }
+
+        /// <summary>Closes the windows that a test left open.</summary>
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
         }
 
         /// <summary>Runs SQL straight on the database; a query returns its first value.</summary>
