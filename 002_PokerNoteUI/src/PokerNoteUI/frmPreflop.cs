@@ -153,12 +153,12 @@ namespace PokerNoteUI
         {
             if (e.RowIndex < 0) { return; }
 
-            // Indices follow the AddRange order: 3 is game type, 4 is description, 5 is hand.
+            // Indices follow the AddRange order: 2 is position, 3 is game type, 4 is description.
             // Reordering the columns changes which cells this touches.
-            if (e.ColumnIndex == 3)
+            if (e.ColumnIndex == 2)
             {
-                dgvPreflopAction.Rows[e.RowIndex].Cells[4].Value = 1;
-                dgvPreflopAction.CurrentCell = dgvPreflopAction.Rows[e.RowIndex].Cells[5];
+                dgvPreflopAction.Rows[e.RowIndex].Cells[3].Value = 1;
+                dgvPreflopAction.CurrentCell = dgvPreflopAction.Rows[e.RowIndex].Cells[4];
             }
         }
 

@@ -100,12 +100,12 @@ namespace PokerNoteUI
         {
             if (e.RowIndex < 0) { return; }
 
-            // Index 2 is the game type column in the AddRange order. Choosing a game type writes
-            // the form's gameTypeID into cell 3.
-            if (e.ColumnIndex == 2)
+            // Index 1 is the action column in the AddRange order. Choosing an action writes the
+            // form's gameTypeID into the game type cell 2 and moves to the description.
+            if (e.ColumnIndex == 1)
             {
-                dgvRiverAction.Rows[e.RowIndex].Cells[3].Value = gameTypeID;
-                dgvRiverAction.CurrentCell = dgvRiverAction.Rows[e.RowIndex].Cells[4];
+                dgvRiverAction.Rows[e.RowIndex].Cells[2].Value = gameTypeID;
+                dgvRiverAction.CurrentCell = dgvRiverAction.Rows[e.RowIndex].Cells[3];
             }
         }
 

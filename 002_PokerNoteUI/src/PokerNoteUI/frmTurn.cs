@@ -225,10 +225,10 @@ namespace PokerNoteUI
             {
                 return;
             }
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 1)
             {
-                dataGridView1.Rows[e.RowIndex].Cells[3].Value = this.gameTypeID;
-                dataGridView1.CurrentCell = dataGridView1.Rows[e.RowIndex].Cells[4];
+                dataGridView1.Rows[e.RowIndex].Cells[2].Value = this.gameTypeID;
+                dataGridView1.CurrentCell = dataGridView1.Rows[e.RowIndex].Cells[3];
             }
         }
 
