@@ -91,7 +91,7 @@ namespace PokerNote.Tests
         [Fact]
         public void BehindTheLicenceCheck_PathsAreMadeAndThePlayersWindowOpens()
         {
-            Directory.Delete(AppPaths.CroppedImagesDirectory);
+            Directory.Delete(AppPaths.CroppedImagesDirectory, true);
             AppPaths.Initialize();
             Assert.True(Directory.Exists(AppPaths.LogDirectory));
             Assert.True(Directory.Exists(AppPaths.CroppedImagesDirectory));

@@ -81,8 +81,15 @@ namespace PokerNote.Tests
             if (Field(form, "owner") is T dialog)
             {
                 setUp(dialog);
-                form.DialogResult = DialogResult.OK;
+                if (form.Visible) form.DialogResult = DialogResult.OK;
             }
+        });
+
+        /// <summary>Answers the file dialog that the action opens as a user would: types the path and presses Open.</summary>
+        protected static List<string> ChoosingFile(Action action, string path) => WithDialog<FileDialog>(action, dialog =>
+        {
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Field<Button>(dialog, "openSaveButton").PerformClick();
         });
 
         protected static object Call(object target, string method, params object[] args)

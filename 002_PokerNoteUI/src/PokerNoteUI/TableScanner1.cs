@@ -92,7 +92,9 @@ namespace PokerNoteUI
             using (Graphics graphics = Graphics.FromImage(result))
             {
                 attributes.SetColorMatrix(matrix);
+                attributes.SetThreshold(0.5f); // black text on white, and nothing where no text is
                 graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                graphics.Clear(Color.White); // the edges blend into white, not into a dark seam
                 graphics.DrawImage(seat, new Rectangle(0, 0, result.Width, result.Height), 0, 0, seat.Width, seat.Height, GraphicsUnit.Pixel, attributes);
             }
             return result;
