@@ -37,7 +37,8 @@ namespace PokerNoteUI
 
             cmbPokerSite = NewList(PokerSiteTools.List());
             cmbGameType = NewList(GameTypeTools.List());
-            cmbPlayerType = NewList(PlayerTypeTools.List());
+            List<PlayerType> playerTypes = PlayerTypeTools.List();
+            cmbPlayerType = NewList(playerTypes);
             txtName = new TextBox { Width = 160 };
 
             FlowLayoutPanel search = NewRow(new Label { Text = "Poker Site", AutoSize = true }, cmbPokerSite,
@@ -66,7 +67,6 @@ namespace PokerNoteUI
             };
             dgvPlayers.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = "Name", Name = "Name" });
             dgvPlayers.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "PlayerTypeID", HeaderText = "Player Type", Name = "PlayerType" });
-            List<PlayerType> playerTypes = PlayerTypeTools.List();
             // Each row shows its player type's name and takes the colour that was set for its player.
             dgvPlayers.CellFormatting += (s, e) =>
             {
