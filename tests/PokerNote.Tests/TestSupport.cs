@@ -29,6 +29,8 @@ namespace PokerNote.Tests
             Environment.SetEnvironmentVariable("SQLCLIENT_DATA_DIR", folder);
             Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PokerNote.sql")));
             PokerNoteUI.AppPaths.Initialize();
+            // Mono's file dialog falls back to the Desktop folder and cannot leave it where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         /// <summary>Closes the windows that a test left open.</summary>
