@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using BusinessEntity;
 using Microsoft.Data.SqlClient;
 
@@ -6,7 +7,9 @@ namespace DataAccess;
 
 public static class GameTypeDB
 {
-    public static List<GameType> List() => DB.List("SELECT ID, Name FROM POR_GameType ORDER BY ID", r => new GameType { ID = DB.Int(r, "ID"), Name = DB.Text(r, "Name") });
+    internal static GameType Read(IDataRecord r) => new GameType { ID = DB.Int(r, "ID"), Name = DB.Text(r, "Name") };
+
+    public static List<GameType> List() => DB.List("SELECT ID, Name FROM POR_GameType ORDER BY ID", Read);
 
     public static SqlDataAdapter GetGameTypeDataTable() => DB.Adapter("SELECT ID, Name FROM POR_GameType");
 }

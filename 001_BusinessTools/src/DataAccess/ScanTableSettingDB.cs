@@ -18,5 +18,5 @@ public static class ScanTableSettingDB
     /// <summary>The game types that have a setting on the site.</summary>
     public static List<GameType> ListGameTypes(int pokerSiteID) => DB.List(
         "SELECT ID, Name FROM POR_GameType WHERE ID IN (SELECT GameTypeID FROM POR_ScanTableSetting WHERE SiteID = @p0) ORDER BY ID",
-        r => new GameType { ID = DB.Int(r, "ID"), Name = DB.Text(r, "Name") }, pokerSiteID);
+        GameTypeDB.Read, pokerSiteID);
 }
