@@ -1,6 +1,7 @@
 // STAND-IN for PaddleOCRSharp, which no package registry here serves and which needs Windows.
 // Only the members PokerNote calls are here. DetectText hands the bitmap to the tesseract
 // command (Debian's tesseract-ocr) and returns the text it reads.
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -25,7 +26,7 @@ namespace PaddleOCRSharp
         public string Text { get; set; }
     }
 
-    public class PaddleOCREngine
+    public class PaddleOCREngine : IDisposable
     {
         /// <summary>tesseract needs no model or settings; both arguments are accepted as given.</summary>
         public PaddleOCREngine(OCRModelConfig config, OCRParameter parameter)
@@ -57,6 +58,11 @@ namespace PaddleOCRSharp
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>Each tesseract run ends with its call, so the engine holds nothing to release.</summary>
+        public void Dispose()
+        {
         }
     }
 }

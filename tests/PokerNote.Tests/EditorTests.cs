@@ -85,7 +85,7 @@ namespace PokerNote.Tests
         }
 
         [Fact]
-        public void ChoosingTheActionOrPosition_FillsInTheGameType_AndLeavesTheDescription()
+        public void ChoosingTheActionOrPosition_FillsInTheGameType_AndNoChoiceChangesTheDescription()
         {
             PlayerRiverActionTools.AddRiverActions(new List<PlayerRiverAction> { new PlayerRiverAction { PlayerID = playerID, ActionID = "C", GameTypeID = 1, Description = "calls" } }, playerID);
             PlayerPreflopActionTools.AddPreflopActions(new List<PlayerPreflopAction> { new PlayerPreflopAction { PlayerID = playerID, ActionID = "C", PositionID = "BB", GameTypeID = 2, Description = "defends", Hand = "KQ" } }, playerID);
@@ -93,6 +93,13 @@ namespace PokerNote.Tests
             var river = (frmRiver)Open<PlayerRiverAction>(new frmRiver { playerID = playerID, playerName = "Alice", gameTypeID = 4 });
             Field<DataGridView>(river, "dgvRiverAction").Rows[0].Cells[1].Value = "R";
             Assert.Equal((4, "calls"), (river.list[0].GameTypeID, river.list[0].Description));
+            Field<DataGridView>(river, "dgvRiverAction").Rows[0].Cells[2].Value = 3;
+            Assert.Equal((3, "calls"), (river.list[0].GameTypeID, river.list[0].Description));
+
+            PlayerTurnActionTools.AddTurnActions(new List<PlayerTurnAction> { new PlayerTurnAction { PlayerID = playerID, ActionID = "B", GameTypeID = 1, Description = "barrels" } }, playerID);
+            var turn = (frmTurn)Open<PlayerTurnAction>(new frmTurn { playerID = playerID, playerName = "Alice", gameTypeID = 4 });
+            Field<DataGridView>(turn, "dataGridView1").Rows[0].Cells[2].Value = 3;
+            Assert.Equal((3, "barrels"), (turn.list[0].GameTypeID, turn.list[0].Description));
 
             var preflop = (frmPreflop)Open<PlayerPreflopAction>(new frmPreflop { playerID = playerID, playerName = "Alice" });
             Field<DataGridView>(preflop, "dgvPreflopAction").Rows[0].Cells[2].Value = "SB";

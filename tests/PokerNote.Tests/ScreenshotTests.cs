@@ -103,20 +103,22 @@ namespace PokerNote.Tests
             var gameType = Field<ComboBox>(window, "cmbGameType");
             var roiGrid = Field<DataGridView>(window, "gridROI");
             var players = Field<DataGridView>(window, "dgPlayers");
+            void Press(string text) => window.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
 
             gameType.SelectedIndex = 1;
-            Assert.Single(Answering(() => Call(window, "SaveListToDatabase")));
+            Assert.Single(Answering(() => Press("Get List")));
             gameType.SelectedIndex = 0;
-            Call(window, "SaveListToDatabase");
+            Press("Get List");
             Assert.Equal("0.05,0.7,0.3,0.1", roiGrid.Rows[2].Cells["ROI"].Value);
             Assert.Equal(5, roiGrid.RowCount);
 
-            Assert.Single(Answering(() => Call(window, "TestROI")));
+            Assert.Single(Answering(() => Press("Name Read")));
 
             string screenshot = DrawScreenshot(SeatTexts);
             ChoosingFile(() => Call(window, "BtnBrowse_Click", null, EventArgs.Empty), screenshot);
             Assert.Equal(screenshot, Field<TextBox>(window, "txtScreenshotPath").Text);
-            Call(window, "TestROI");
+            Press("Name Read");
+            for (int i = 0; i < 400 && !Application.OpenForms.OfType<frmImageList>().Any(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
             Assert.Equal(new[] { "0 1 Alice", "0 2 Walter" }, players.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => $"{r.Cells[0].Value} {r.Cells[1].Value} {r.Cells[2].Value}"));
 
@@ -124,9 +126,9 @@ namespace PokerNote.Tests
             List<PictureBox> boxes = crops.Controls[0].Controls.Cast<Control>().SelectMany(row => row.Controls.Cast<Control>())
                 .SelectMany(panel => panel.Controls.OfType<PictureBox>()).ToList();
             Assert.Equal(8, boxes.Count(b => b.Image != null));
-            Form enlarged = null;
-            Answering(() => Call(crops, "CardPictureBox_Click", boxes[0], EventArgs.Empty), onForm: f => { enlarged = f; f.Close(); });
-            Assert.Same(boxes[0].Image, enlarged.Controls.OfType<PictureBox>().Single().Image);
+            Image enlarged = null;
+            Answering(() => Call(crops, "CardPictureBox_Click", boxes[0], EventArgs.Empty), onForm: f => { enlarged = f.Controls.OfType<PictureBox>().Single().Image; f.Close(); });
+            Assert.Same(boxes[0].Image, enlarged);
             crops.Close();
             Assert.Null(boxes[0].Image);
 

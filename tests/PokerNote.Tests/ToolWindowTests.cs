@@ -70,9 +70,10 @@ namespace PokerNote.Tests
             Assert.Equal("0.5,0.5,0.2,0.1", ScanTableSettingTools.ListByID(1, 1).Text);
 
             Form popup = null;
-            Answering(() => Call(window, "pictureBox1_Click_1", null, EventArgs.Empty), onForm: f => { popup = f; f.Close(); });
+            Image example = null;
+            Answering(() => Call(window, "pictureBox1_Click_1", null, EventArgs.Empty), onForm: f => { popup = f; example = Field<PictureBox>(f, "pictureBox1").Image; f.Close(); });
             Assert.IsType<ImagePopup>(popup);
-            Assert.NotNull(Field<PictureBox>(popup, "pictureBox1").Image);
+            Assert.NotNull(example);
         }
     }
 }

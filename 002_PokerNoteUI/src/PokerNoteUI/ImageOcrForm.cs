@@ -100,7 +100,7 @@ namespace PokerNoteUI
                 oCRParameter.max_side_len = 640;     // 缩小图像尺寸加快速度（默认为960）
 
                 // 初始化 OCR 引擎
-                var engine = new PaddleOCREngine(modelConfig, oCRParameter);
+                using var engine = new PaddleOCREngine(modelConfig, oCRParameter);
 
                 // 后台线程执行 OCR
                 var result = await System.Threading.Tasks.Task.Run(() =>

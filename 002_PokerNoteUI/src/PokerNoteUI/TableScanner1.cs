@@ -114,6 +114,7 @@ namespace PokerNoteUI
 
         public void Dispose()
         {
+            ocrEngine?.Dispose();
             ocrEngine = null;
         }
     }

@@ -52,10 +52,11 @@ namespace PokerNoteUI
             btnBrowse.Click += BtnBrowse_Click;
             DpiHelper.SetBounds(this, btnBrowse, 370, 28, 80, 30);
             btnGetList = new Button { Text = "Get List", Location = new Point(590, 28), Width = 80 };
-            btnGetList.Click += async (s, e) => { await TestROI(); };
+            btnGetList.Click += async (s, e) => { await SaveListToDatabase(); };
             DpiHelper.SetBounds(this, btnGetList, 590, 28, 80, 30);
             btnTestROI = new Button { Text = "Name Read", Location = new Point(460, 28), Width = 120 };
-            btnTestROI.Click += async (s, e) => { await SaveListToDatabase(); };
+            // A seat region that does not parse, or a failed read, is shown instead of ending the program.
+            btnTestROI.Click += async (s, e) => { try { await TestROI(); } catch (Exception ex) { Cursor = Cursors.Default; MessageBox.Show(ex.Message, "Read Error"); } };
             DpiHelper.SetBounds(this, btnTestROI, 460, 28, 120, 30);
             btnSave = new Button { Text = "Save to Database", Location = new Point(670, 28), Width = 120 };
             btnSave.Click += (s, e) => { PrintROIList(); };
@@ -205,7 +206,8 @@ namespace PokerNoteUI
                     // Spaces, colons and "=" are removed, then the text is split on commas and
                     // line breaks. The first four numbers go to RectangleF in constructor order
                     // (x, y, width, height). For example, "0.1, 0.2,0.3,0.4" gives 0.1, 0.2, 0.3
-                    // and 0.4. Fewer than four parts, or letters left in a part, throws.
+                    // and 0.4. Fewer than four parts, or letters left in a part, throws, and the Name
+                    // Read click shows the error.
                     string[] parts = value.ToString().Replace(" ",string.Empty).Replace(":",string.Empty).Replace("=", string.Empty).Split(new[] { ',', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
 
                     roiList.Add(new RectangleF(

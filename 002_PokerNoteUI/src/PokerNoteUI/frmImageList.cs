@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PokerNoteUI
@@ -181,7 +182,7 @@ namespace PokerNoteUI
             PictureBox? clickedPictureBox = (PictureBox)sender;
 
             // Create a new form to display the image
-            Form imageForm = new Form
+            using Form imageForm = new Form
             {
                 StartPosition = FormStartPosition.CenterParent,
                 Size = new System.Drawing.Size(500, 500),                
@@ -203,8 +204,8 @@ namespace PokerNoteUI
         }
         private void FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Release the images of the dynamically created PictureBoxes
-            foreach (var container in flowLayoutPanelRow1.Controls)
+            // Release the images of the dynamically created PictureBoxes of both rows
+            foreach (var container in flowLayoutPanelRow1.Controls.Cast<Control>().Concat(flowLayoutPanelRow2.Controls.Cast<Control>()))
             {
                 foreach (var control in ((Control)container).Controls)
                 {

@@ -232,7 +232,7 @@ namespace PokerNoteUI
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void pictureBox1_Click_1(object? sender, EventArgs e)
         {
-            ImagePopup imagePopup = new ImagePopup(pictureBox1.Image);
+            using ImagePopup imagePopup = new ImagePopup(pictureBox1.Image);
             imagePopup.ShowDialog();
         }
 
