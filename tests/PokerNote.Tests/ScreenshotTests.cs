@@ -39,6 +39,12 @@ namespace PokerNote.Tests
             return path;
         }
 
+        /// <summary>Lets the window work until the condition holds, for at most ten seconds.</summary>
+        private static void WaitUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+        }
+
         [Fact]
         public void Scanner_ReadsTheNamedSeatsWithTheirNumbersAndCentres_AndWritesBothCropsOfEverySeat()
         {
@@ -118,7 +124,7 @@ namespace PokerNote.Tests
             ChoosingFile(() => Call(window, "BtnBrowse_Click", null, EventArgs.Empty), screenshot);
             Assert.Equal(screenshot, Field<TextBox>(window, "txtScreenshotPath").Text);
             Press("Name Read");
-            for (int i = 0; i < 400 && !Application.OpenForms.OfType<frmImageList>().Any(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+            WaitUntil(() => Application.OpenForms.OfType<frmImageList>().Any());
             Assert.Equal(new[] { "0 1 Alice", "0 2 Walter" }, players.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => $"{r.Cells[0].Value} {r.Cells[1].Value} {r.Cells[2].Value}"));
 
@@ -154,7 +160,7 @@ namespace PokerNote.Tests
             }
             ChoosingFile(() => Call(window, "OnSelectImage", null, EventArgs.Empty), image);
             Call(window, "OnRecognize", button, EventArgs.Empty);
-            for (int i = 0; i < 400 && !button.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+            WaitUntil(() => button.Enabled);
             Assert.Equal("Poker Notes", result.Text);
         }
     }
