@@ -15,7 +15,7 @@ namespace PokerNote.Tests
         public void StickyNote_OpensWithItsFiveTabs()
         {
             StickyNote note = Shown(new StickyNote());
-            Assert.Equal(5, Field<TabControl>(note, "MoneyInOutTab").TabPages.Count);
+            Assert.Equal(5, Field<TabControl>(note, "NoteTabs").TabPages.Count);
         }
 
         [Fact]

@@ -3,14 +3,14 @@ namespace PokerNoteUI
     partial class StickyNote
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.TabControl MoneyInOutTab;
-        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabControl NoteTabs;
+        private System.Windows.Forms.TabPage PatternTab;
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.TabPage SocialCommunityTab;
-        private System.Windows.Forms.TabPage SocialRevenueTab;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.TabPage ExpensesTab;
+        private System.Windows.Forms.TabPage PreflopTab;
+        private System.Windows.Forms.TabPage FlopTab;
+        private System.Windows.Forms.TabPage RiverTab;
+        private System.Windows.Forms.TabPage NotesTab;
         private System.Windows.Forms.DataGridView dgvPattern;
         private System.Windows.Forms.DataGridViewTextBoxColumn viewPatternNo;
         private System.Windows.Forms.DataGridViewComboBoxColumn EXbetType;
@@ -64,18 +64,18 @@ namespace PokerNoteUI
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.MoneyInOutTab = new System.Windows.Forms.TabControl();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.NoteTabs = new System.Windows.Forms.TabControl();
+            this.PatternTab = new System.Windows.Forms.TabPage();
             this.dgvPattern = new System.Windows.Forms.DataGridView();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.SocialCommunityTab = new System.Windows.Forms.TabPage();
+            this.PreflopTab = new System.Windows.Forms.TabPage();
             this.dataGridView9 = new System.Windows.Forms.DataGridView();
-            this.SocialRevenueTab = new System.Windows.Forms.TabPage();
+            this.FlopTab = new System.Windows.Forms.TabPage();
             this.dataGridView11 = new System.Windows.Forms.DataGridView();
-            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.RiverTab = new System.Windows.Forms.TabPage();
             this.dataGridView12 = new System.Windows.Forms.DataGridView();
-            this.ExpensesTab = new System.Windows.Forms.TabPage();
+            this.NotesTab = new System.Windows.Forms.TabPage();
             this.dataGridView10 = new System.Windows.Forms.DataGridView();
             this.viewPatternNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.EXbetType = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -98,12 +98,12 @@ namespace PokerNoteUI
             this.viewPatternNo3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ReACTcomboBettingRiver = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.viewPatternNote3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.MoneyInOutTab.SuspendLayout();
-            this.tabPage1.SuspendLayout();
-            this.SocialCommunityTab.SuspendLayout();
-            this.SocialRevenueTab.SuspendLayout();
-            this.tabPage2.SuspendLayout();
-            this.ExpensesTab.SuspendLayout();
+            this.NoteTabs.SuspendLayout();
+            this.PatternTab.SuspendLayout();
+            this.PreflopTab.SuspendLayout();
+            this.FlopTab.SuspendLayout();
+            this.RiverTab.SuspendLayout();
+            this.NotesTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvPattern)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView9)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView11)).BeginInit();
@@ -111,31 +111,31 @@ namespace PokerNoteUI
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView10)).BeginInit();
             this.SuspendLayout();
             // 
-            // MoneyInOutTab
+            // NoteTabs
             // 
-            this.MoneyInOutTab.Controls.Add(this.tabPage1);
-            this.MoneyInOutTab.Controls.Add(this.SocialCommunityTab);
-            this.MoneyInOutTab.Controls.Add(this.SocialRevenueTab);
-            this.MoneyInOutTab.Controls.Add(this.tabPage2);
-            this.MoneyInOutTab.Controls.Add(this.ExpensesTab);
-            this.MoneyInOutTab.Location = new System.Drawing.Point(12, 33);
-            this.MoneyInOutTab.Name = "MoneyInOutTab";
-            this.MoneyInOutTab.SelectedIndex = 0;
-            this.MoneyInOutTab.Size = new System.Drawing.Size(941, 401);
-            this.MoneyInOutTab.TabIndex = 4;
+            this.NoteTabs.Controls.Add(this.PatternTab);
+            this.NoteTabs.Controls.Add(this.PreflopTab);
+            this.NoteTabs.Controls.Add(this.FlopTab);
+            this.NoteTabs.Controls.Add(this.RiverTab);
+            this.NoteTabs.Controls.Add(this.NotesTab);
+            this.NoteTabs.Location = new System.Drawing.Point(12, 33);
+            this.NoteTabs.Name = "NoteTabs";
+            this.NoteTabs.SelectedIndex = 0;
+            this.NoteTabs.Size = new System.Drawing.Size(941, 401);
+            this.NoteTabs.TabIndex = 4;
             // 
-            // tabPage1
+            // PatternTab
             // 
-            this.tabPage1.BackColor = System.Drawing.Color.Cornsilk;
-            this.tabPage1.Controls.Add(this.dgvPattern);
-            this.tabPage1.Controls.Add(this.comboBox1);
-            this.tabPage1.Controls.Add(this.label7);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(933, 375);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "　PlayPatternNote";
+            this.PatternTab.BackColor = System.Drawing.Color.Cornsilk;
+            this.PatternTab.Controls.Add(this.dgvPattern);
+            this.PatternTab.Controls.Add(this.comboBox1);
+            this.PatternTab.Controls.Add(this.label7);
+            this.PatternTab.Location = new System.Drawing.Point(4, 22);
+            this.PatternTab.Name = "PatternTab";
+            this.PatternTab.Padding = new System.Windows.Forms.Padding(3);
+            this.PatternTab.Size = new System.Drawing.Size(933, 375);
+            this.PatternTab.TabIndex = 0;
+            this.PatternTab.Text = "　PlayPatternNote";
             // 
             // dgvPattern
             // 
@@ -178,16 +178,16 @@ namespace PokerNoteUI
             this.label7.TabIndex = 3;
             this.label7.Text = Localization.StringResources.GetString278();
             // 
-            // SocialCommunityTab
+            // PreflopTab
             // 
-            this.SocialCommunityTab.BackColor = System.Drawing.Color.Cornsilk;
-            this.SocialCommunityTab.Controls.Add(this.dataGridView9);
-            this.SocialCommunityTab.Location = new System.Drawing.Point(4, 22);
-            this.SocialCommunityTab.Name = "SocialCommunityTab";
-            this.SocialCommunityTab.Padding = new System.Windows.Forms.Padding(3);
-            this.SocialCommunityTab.Size = new System.Drawing.Size(933, 375);
-            this.SocialCommunityTab.TabIndex = 1;
-            this.SocialCommunityTab.Text = "Flop以前玩法";
+            this.PreflopTab.BackColor = System.Drawing.Color.Cornsilk;
+            this.PreflopTab.Controls.Add(this.dataGridView9);
+            this.PreflopTab.Location = new System.Drawing.Point(4, 22);
+            this.PreflopTab.Name = "PreflopTab";
+            this.PreflopTab.Padding = new System.Windows.Forms.Padding(3);
+            this.PreflopTab.Size = new System.Drawing.Size(933, 375);
+            this.PreflopTab.TabIndex = 1;
+            this.PreflopTab.Text = "Flop以前玩法";
             // 
             // dataGridView9
             // 
@@ -211,15 +211,15 @@ namespace PokerNoteUI
             this.dataGridView9.Size = new System.Drawing.Size(777, 257);
             this.dataGridView9.TabIndex = 5;
             // 
-            // SocialRevenueTab
+            // FlopTab
             // 
-            this.SocialRevenueTab.BackColor = System.Drawing.Color.Cornsilk;
-            this.SocialRevenueTab.Controls.Add(this.dataGridView11);
-            this.SocialRevenueTab.Location = new System.Drawing.Point(4, 22);
-            this.SocialRevenueTab.Name = "SocialRevenueTab";
-            this.SocialRevenueTab.Size = new System.Drawing.Size(933, 375);
-            this.SocialRevenueTab.TabIndex = 2;
-            this.SocialRevenueTab.Text = "Flop玩法";
+            this.FlopTab.BackColor = System.Drawing.Color.Cornsilk;
+            this.FlopTab.Controls.Add(this.dataGridView11);
+            this.FlopTab.Location = new System.Drawing.Point(4, 22);
+            this.FlopTab.Name = "FlopTab";
+            this.FlopTab.Size = new System.Drawing.Size(933, 375);
+            this.FlopTab.TabIndex = 2;
+            this.FlopTab.Text = "Flop玩法";
             // 
             // dataGridView11
             // 
@@ -243,15 +243,15 @@ namespace PokerNoteUI
             this.dataGridView11.Size = new System.Drawing.Size(777, 257);
             this.dataGridView11.TabIndex = 9;
             // 
-            // tabPage2
+            // RiverTab
             // 
-            this.tabPage2.BackColor = System.Drawing.Color.Cornsilk;
-            this.tabPage2.Controls.Add(this.dataGridView12);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = Localization.StringResources.GetString184();
-            this.tabPage2.Size = new System.Drawing.Size(933, 375);
-            this.tabPage2.TabIndex = 3;
-            this.tabPage2.Text = Localization.StringResources.GetString160();
+            this.RiverTab.BackColor = System.Drawing.Color.Cornsilk;
+            this.RiverTab.Controls.Add(this.dataGridView12);
+            this.RiverTab.Location = new System.Drawing.Point(4, 22);
+            this.RiverTab.Name = Localization.StringResources.GetString184();
+            this.RiverTab.Size = new System.Drawing.Size(933, 375);
+            this.RiverTab.TabIndex = 3;
+            this.RiverTab.Text = Localization.StringResources.GetString160();
             // 
             // dataGridView12
             // 
@@ -275,17 +275,17 @@ namespace PokerNoteUI
             this.dataGridView12.Size = new System.Drawing.Size(690, 284);
             this.dataGridView12.TabIndex = 13;
             // 
-            // ExpensesTab
+            // NotesTab
             // 
-            this.ExpensesTab.Controls.Add(this.dataGridView10);
-            this.ExpensesTab.Font = new System.Drawing.Font("微軟正黑體", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ExpensesTab.Location = new System.Drawing.Point(4, 22);
-            this.ExpensesTab.Name = Localization.StringResources.GetString153();
-            this.ExpensesTab.Padding = new System.Windows.Forms.Padding(3);
-            this.ExpensesTab.Size = new System.Drawing.Size(933, 375);
-            this.ExpensesTab.TabIndex = 4;
-            this.ExpensesTab.Text = Localization.StringResources.GetString153();
-            this.ExpensesTab.UseVisualStyleBackColor = true;
+            this.NotesTab.Controls.Add(this.dataGridView10);
+            this.NotesTab.Font = new System.Drawing.Font("微軟正黑體", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.NotesTab.Location = new System.Drawing.Point(4, 22);
+            this.NotesTab.Name = Localization.StringResources.GetString153();
+            this.NotesTab.Padding = new System.Windows.Forms.Padding(3);
+            this.NotesTab.Size = new System.Drawing.Size(933, 375);
+            this.NotesTab.TabIndex = 4;
+            this.NotesTab.Text = Localization.StringResources.GetString153();
+            this.NotesTab.UseVisualStyleBackColor = true;
             // 
             // dataGridView10
             // 
@@ -470,16 +470,16 @@ namespace PokerNoteUI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(959, 446);
-            this.Controls.Add(this.MoneyInOutTab);
+            this.Controls.Add(this.NoteTabs);
             this.Name = Localization.StringResources.GetString359();
             this.Text = Localization.StringResources.GetString359();
-            this.MoneyInOutTab.ResumeLayout(false);
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
-            this.SocialCommunityTab.ResumeLayout(false);
-            this.SocialRevenueTab.ResumeLayout(false);
-            this.tabPage2.ResumeLayout(false);
-            this.ExpensesTab.ResumeLayout(false);
+            this.NoteTabs.ResumeLayout(false);
+            this.PatternTab.ResumeLayout(false);
+            this.PatternTab.PerformLayout();
+            this.PreflopTab.ResumeLayout(false);
+            this.FlopTab.ResumeLayout(false);
+            this.RiverTab.ResumeLayout(false);
+            this.NotesTab.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvPattern)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView9)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView11)).EndInit();
