@@ -37,7 +37,7 @@ namespace PokerNoteUI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmImageList";
             this.Load += new System.EventHandler(this.OnFormLoad);
-            base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmImageList_FormClosing);
             this.ResumeLayout(false);
         }
 

@@ -202,12 +202,12 @@ namespace PokerNoteUI
             // Show the new form as a modal dialog
             imageForm.ShowDialog();
         }
-        private void FormClosing(object sender, FormClosingEventArgs e)
+        private void frmImageList_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Release the images of the dynamically created PictureBoxes of both rows
             foreach (var container in flowLayoutPanelRow1.Controls.Cast<Control>().Concat(flowLayoutPanelRow2.Controls.Cast<Control>()))
             {
-                foreach (var control in ((Control)container).Controls)
+                foreach (var control in container.Controls)
                 {
                     if (control is PictureBox pictureBox)
                     {

@@ -45,7 +45,7 @@ namespace PokerNoteUI
             InitializeComponent();
         }
 
-        private void frmScenario_Load(object sender, EventArgs e)
+        private void frmPreflop_Load(object sender, EventArgs e)
         {
             // DataGridView behaviour
             dgvPreflopAction.RowTemplate.Height = 20;
@@ -106,17 +106,17 @@ namespace PokerNoteUI
         /// Returns true if any row is incomplete. An empty list returns false, so zero rows can be
         /// saved.
         /// </summary>
-        private bool checkChange()
+        private bool HasIncompleteRow()
         {
-            bool compare = false;
+            bool isInvalid = false;
             foreach (PlayerPreflopAction item in list) {
-                if (item.ActionID == string.Empty || item.ActionID == null) { compare = true; }
-                if (item.PositionID == string.Empty || item.PositionID == null) { compare = true; }
+                if (item.ActionID == string.Empty || item.ActionID == null) { isInvalid = true; }
+                if (item.PositionID == string.Empty || item.PositionID == null) { isInvalid = true; }
                 // A GameTypeID of 0 counts as no game type chosen.
-                if (item.GameTypeID == 0) { compare = true; }
-                if (item.Hand == StringResources.GetString107() || item.Hand == null) { compare = true; }
+                if (item.GameTypeID == 0) { isInvalid = true; }
+                if (item.Hand == StringResources.GetString107() || item.Hand == null) { isInvalid = true; }
             }
-            return compare;
+            return isInvalid;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace PokerNoteUI
         private void btnOK_Click(object sender, EventArgs e)
         {
             // An incomplete row blocks saving and keeps the dialog open with the edits in place.
-            if (checkChange()) { 
+            if (HasIncompleteRow()) { 
                 MessageBox.Show(StringResources.GetString126(), StringResources.GetString127(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -313,7 +313,7 @@ namespace PokerNoteUI
             Name = StringResources.GetString280();
             StartPosition = FormStartPosition.CenterScreen;
             TopMost = true;
-            Load += new EventHandler(frmScenario_Load);
+            Load += new EventHandler(frmPreflop_Load);
             ((ISupportInitialize)dgvPreflopAction).EndInit();
             ResumeLayout(false);
             PerformLayout();

@@ -115,7 +115,7 @@ namespace PokerNoteUI
         /// </summary>
         private void dgvRiverAction_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            if ((e.Exception) != null && e.Context == System.Windows.Forms.DataGridViewDataErrorContexts.Commit)
+            if (e.Exception != null && e.Context == DataGridViewDataErrorContexts.Commit)
             {
                 MessageBox.Show(StringResources.GetString125()); //Commit error
             }
@@ -130,22 +130,22 @@ namespace PokerNoteUI
         /// Returns true if any row lacks an action, a game type (0 counts as none) or a
         /// description. An empty list passes.
         /// </summary>
-        private bool checkChange()
+        private bool HasIncompleteRow()
         {
-            bool compare = false;
+            bool isInvalid = false;
             foreach (PlayerRiverAction item in list)
             {
-                if (item.ActionID == string.Empty || item.ActionID == null) { compare = true; }
-                if (item.GameTypeID == 0) { compare = true; }
-                if (item.Description == StringResources.GetString107() || item.Description == null) { compare = true; }
+                if (item.ActionID == string.Empty || item.ActionID == null) { isInvalid = true; }
+                if (item.GameTypeID == 0) { isInvalid = true; }
+                if (item.Description == StringResources.GetString107() || item.Description == null) { isInvalid = true; }
             }
-            return compare;
+            return isInvalid;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             // An incomplete row blocks saving and leaves the dialog open.
-            if (checkChange())
+            if (HasIncompleteRow())
             {
                 MessageBox.Show(StringResources.GetString126(), StringResources.GetString127(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -119,8 +119,6 @@ namespace PokerNoteUI
             // must set them before the form loads.
             playerTurnActions = PlayerTurnActionTools.List(playerID, 0);
 
-            PlayerTurnAction player = new PlayerTurnAction();
-
             // Rows are copied into the BindingList so grid edits and added or deleted rows go
             // through list. The list, not playerTurnActions, is what gets checked and saved.
             foreach (var item in playerTurnActions)
@@ -171,14 +169,11 @@ namespace PokerNoteUI
         #endregion Event
 
         /// <summary>
-        /// Validates this instance.
+        /// Returns true when any row is incomplete; an empty list returns false.
         /// </summary>
         /// <returns></returns>
-        private bool Validate()
+        private bool HasIncompleteRow()
         {
-            // This private method hides ContainerControl.Validate(), so Validate() in this class
-            // runs this check. It returns true when any row is incomplete; an empty list returns
-            // false.
             bool isInvalid = false;
 
             foreach (PlayerTurnAction item in list)
@@ -241,7 +236,7 @@ namespace PokerNoteUI
         {
             List<PlayerTurnAction> playerTurnActionsList = new List<PlayerTurnAction>();
 
-            if (Validate())
+            if (HasIncompleteRow())
             {
                 MessageBox.Show(Messages.RequiredField, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
