@@ -10,7 +10,8 @@ namespace PokerNoteUI
         {
             InitializeComponent();
             this.txtSource.Text = "支持加法： A+B 或 A＋B";
-        }Label label1;
+        }
+        Label label1;
 
         /// <summary>
         /// Runs every filter on the same text so their verdicts can be compared; each check adds

@@ -11,6 +11,6 @@ namespace PokerNoteUI
         public int ScreenX { get; set; }
         public int ScreenY { get; set; }
         public int SeatIndex { get; set; }
-        public IntPtr TableID { get; set; }  // ✅ 新增的字段
+        public IntPtr TableID { get; set; }
     }
 }

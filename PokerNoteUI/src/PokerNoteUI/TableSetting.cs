@@ -52,7 +52,7 @@ namespace PokerNoteUI
             btnBrowse.Click += BtnBrowse_Click;
             DpiHelper.SetBounds(this, btnBrowse, 370, 28, 80, 30);
             btnGetList = new Button { Text = "Get List", Location = new Point(590, 28), Width = 80 };
-            btnGetList.Click += async (s, e) => { await SaveListToDatabase(); };
+            btnGetList.Click += async (s, e) => { await LoadROIListFromDatabase(); };
             DpiHelper.SetBounds(this, btnGetList, 590, 28, 80, 30);
             btnTestROI = new Button { Text = "Name Read", Location = new Point(460, 28), Width = 120 };
             // A seat region that does not parse, or a failed read, is shown instead of ending the program.
@@ -246,23 +246,21 @@ namespace PokerNoteUI
             e.Row.Cells["SeatNo"].Value = e.Row.Index+1;
         }
 
-        private async Task SaveListToDatabase()
+        private async Task LoadROIListFromDatabase()
         {
             if (cmbGameType.SelectedIndex == -1 || cmbPokerSite.SelectedIndex == -1)
             {
                 MessageBox.Show("Select Poker Site and Game Type!", "No Selected Data");
                 return;
-            }ComboboxItem item = new ComboboxItem();
-            item = (ComboboxItem)cmbPokerSite.SelectedItem;
+            }
+            ComboboxItem item = (ComboboxItem)cmbPokerSite.SelectedItem;
             // An ID outside the Int16 range throws OverflowException.
             pokerSiteID = Convert.ToInt16(item.Value);
-            ComboboxItem itemGameTyple = new ComboboxItem();
-            itemGameTyple = (ComboboxItem)cmbGameType.SelectedItem;
-            gameTypeID = Convert.ToInt16(itemGameTyple.Value);
-            ScanTableSetting tableSetting = new ScanTableSetting();
+            ComboboxItem itemGameType = (ComboboxItem)cmbGameType.SelectedItem;
+            gameTypeID = Convert.ToInt16(itemGameType.Value);
             // TestROI passes pokerSiteID to the scanner, so the scan uses the site from the last
             // load, or 0 before any load.
-            tableSetting = ScanTableSettingTools.ListByID(pokerSiteID, gameTypeID);
+            ScanTableSetting tableSetting = ScanTableSettingTools.ListByID(pokerSiteID, gameTypeID);
             LoadROIFromText(tableSetting?.Text);
         }
     }
