@@ -19,9 +19,9 @@ namespace PokerNoteUI
         /// </summary>
         private void btnCompute_Click(object sender, EventArgs e)
         {
-            TableScanner1 imageScanner1 = new TableScanner1();
-            string result = "IsOutsOverlayText: " + imageScanner1.IsOutsOverlayText(txtSource.Text) + Environment.NewLine;
-            result += "IsValidOcrText: " + imageScanner1.IsValidOcrText(txtSource.Text) + Environment.NewLine;
+            TableScanner1 scanner = new TableScanner1();
+            string result = "IsOutsOverlayText: " + scanner.IsOutsOverlayText(txtSource.Text) + Environment.NewLine;
+            result += "IsValidOcrText: " + scanner.IsValidOcrText(txtSource.Text) + Environment.NewLine;
             result += "IsValidChips: " + IsValidChips(txtSource.Text) + Environment.NewLine;
             result += "IsValidPlayerName: " + IsValidPlayerName(txtSource.Text) + Environment.NewLine;
             txtResult.Text = result;
